@@ -10,7 +10,7 @@ namespace GalbeLor.Task.Model.Entities
     /// because 0 and false count as set values.
     /// </summary>
     [Table("TblTaskMaster")]
-    public class TaskMaster : Telvenor.Model.General.ModelBase
+    public class TaskMaster : ModelBase
     {
         [Required(ErrorMessage = "{0} Alanı boş olamaz!")]
         public long TaskTipId { get; set; }

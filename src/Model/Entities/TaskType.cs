@@ -9,7 +9,7 @@ namespace GalbeLor.Task.Model.Entities
     /// filled with the maximum length.
     /// </summary>
     [Table("TblTaskType")]
-    public class TaskType : Telvenor.Model.General.ModelBase
+    public class TaskType : ModelBase
     {
         [Required(ErrorMessage = "{0} Alanı boş olamaz!")]
         [StringLength(50, ErrorMessage = "{0} Alanı en az bir, en fazla {1} karakterden oluşmalıdır!", MinimumLength = 1)]

@@ -9,7 +9,7 @@ namespace GalbeLor.Task.Model.ViewModel
     /// the two map by the enum's numeric values.
     /// </summary>
     [Table("VwTaskMasterInfo")]
-    public class VwTaskMasterInfo : Telvenor.Model.General.ModelBase
+    public class VwTaskMasterInfo : ModelBase
     {
         public long TaskTipId { get; set; }
 
