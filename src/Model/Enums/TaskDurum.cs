@@ -1,5 +1,3 @@
-using System.Threading.Tasks;
-
 namespace GalbeLor.Task.Model.Enums
 {
     /// <summary>
