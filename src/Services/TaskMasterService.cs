@@ -39,9 +39,9 @@ namespace GalbeLor.Task.Services
         }
 
         /// <summary>
-        /// Saves one task a route row, for KisiId when it is not 0, else for the row's own person.
+        /// Saves one task a route row, for kisiId when it is not 0, else for the row's own person.
         /// </summary>
-        private async System.Threading.Tasks.Task<DonusModel> CreateByFrekansKisiInfo(IEnumerable<VwRutFrekansKisiMobil> rutInfo, TSqlContext dbcontext, bool returnQueryList, long KisiId)
+        private async System.Threading.Tasks.Task<DonusModel> CreateByFrekansKisiInfo(IEnumerable<VwRutFrekansKisiMobil> rutInfo, TSqlContext dbcontext, bool returnQueryList, long kisiId)
         {
             var donus = new DonusModel { execs = returnQueryList ? new List<TSqlExec>() : null };
             foreach (VwRutFrekansKisiMobil rut in rutInfo)
@@ -50,7 +50,7 @@ namespace GalbeLor.Task.Services
                 {
                     TaskTipId = rut.TaskTipId,
                     Aciklama = rut.Aciklama,
-                    KisiId = KisiId != 0 ? KisiId : rut.KisiId,
+                    KisiId = kisiId != 0 ? kisiId : rut.KisiId,
                     CariId = rut.CariId,
                     RutId = rut.RutId
                 });
